@@ -1,0 +1,18 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class fadeParentScript : MonoBehaviour
+{
+	public GameObject dungeonMaster;
+
+	public virtual void Update()
+	{
+		Color color1;
+		float x;
+		x = this.dungeonMaster.GetComponent<SpriteRenderer>().color.a;
+		color1 = ((SpriteRenderer)base.gameObject.GetComponent(typeof(SpriteRenderer))).color;
+		color1.a = x;
+		((SpriteRenderer)base.gameObject.GetComponent(typeof(SpriteRenderer))).color = color1;
+	}
+}
