@@ -86,9 +86,9 @@ public class JobTests
 	}
 
 	[Theory]
-	[InlineData("red", "blue")]
-	[InlineData("blue", "red")]
-	public void SideStartsTheGame(string side, string other)
+	[InlineData("red")]
+	[InlineData("blue")]
+	public void SideStartsTheGame(string side)
 	{
 		Scene scene = Play.Game("easy", side);
 		GameObject player = side == "red" ? scene.red : scene.blue;
