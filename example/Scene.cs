@@ -115,7 +115,6 @@ public class Scene
 		delay.tutorial = tutorial;
 		delay.downTimer = 3f;
 		spawnScript spawner = dungeonMaster.AddComponent<spawnScript>();
-		spawner.SceneCamera = camera.GetComponent<Camera>();
 		spawner.spawn100 = Crystal("spawn100", 100f, scoreTextures[0], null);
 		spawner.spawn200 = Crystal("spawn200", 200f, scoreTextures[2], null);
 		spawner.spawn400 = Crystal("spawn400", 400f, scoreTextures[4], null);
