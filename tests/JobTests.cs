@@ -152,6 +152,17 @@ public class JobTests
 		moveScript ai = scene.blue.GetComponent<moveScript>();
 		Assert.True(ai.GetComponent<AudioSource>().isPlaying);
 		Assert.True(ai.score > 100);
+		// With no crystal to chase it wanders, and picks another point when a black crystal lies on its way.
+		scene = Play.Game("easy", "red");
+		Play.Do(scene, "wait 1");
+		ai = scene.blue.GetComponent<moveScript>();
+		ai.transform.position = new Vector3(4f, 2.5f, -1.43f);
+		ai.positionXai = -4f;
+		ai.positionYai = -2f;
+		ai.targetTimer = 5f;
+		Play.Drop(Play.Spawner(scene).spawn_50, new Vector3(0f, 0.25f, 0f));
+		Play.Do(scene, "wait 0.1");
+		Assert.False(ai.positionXai == -4f && ai.positionYai == -2f);
 	}
 
 	[Fact]
@@ -247,6 +258,15 @@ public class JobTests
 		Assert.Equal(scene.dungeonMaster.GetComponent<controlScript>().scoreTimer, stats.fastestWin);
 		Play.Do(scene, "click mainMenu");
 		Assert.Equal("mainMenuState", scene.dungeonMaster.tag);
+		// A slower win counts too, and keeps the faster time.
+		float fastest = stats.fastestWin;
+		Play.Do(scene, "wait 2", "click singlePlay", "wait 1.1", "click easy", "wait 1.1", "click red", "wait 2");
+		red.score = 2950;
+		Play.Drop(Play.Spawner(scene).spawn100, scene.red.transform.position);
+		Play.Do(scene, "wait 0.1");
+		Assert.Equal("endGameState", scene.dungeonMaster.tag);
+		Assert.Equal(2, stats.wins);
+		Assert.Equal(fastest, stats.fastestWin);
 	}
 
 	[Fact]

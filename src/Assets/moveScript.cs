@@ -40,7 +40,7 @@ public class moveScript : UnityEngine.MonoBehaviour
 	public int distance = 450;
 	public UnityEngine.RaycastHit[] hits;
 	public UnityEngine.Transform defaultPosition;
-	public float aggresionTimer;
+	public float aggresionTimer = 10f;
 	public float scoreEnemy;
 	public UnityEngine.GameObject player;
 	public int difficulty;
@@ -342,8 +342,8 @@ public class moveScript : UnityEngine.MonoBehaviour
 				{
 					if (this.target.tag == "spawn100")
 					{
-						this.hits = UnityEngine.Physics.RaycastAll(this.transform.position, new UnityEngine.Vector3(this.positionXai, this.positionYai, -1.43f), UnityEngine.Vector3.Distance(this.transform.position, new UnityEngine.Vector3(this.positionXai, this.positionYai, -1.43f)));
-						if (this.transform.tag == "spawn_50" || this.transform.tag == "spawn_150" || Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object) this.transform.tag, (object) Boo.Lang.Runtime.RuntimeServices.op_Member((object) "spawn_500", (System.Collections.IList) this.hits)))
+						this.hits = UnityEngine.Physics.RaycastAll(this.transform.position, new UnityEngine.Vector3(this.positionXai, this.positionYai, -1.43f) - this.transform.position, UnityEngine.Vector3.Distance(this.transform.position, new UnityEngine.Vector3(this.positionXai, this.positionYai, -1.43f)));
+						if (System.Array.Exists(this.hits, hit => hit.collider.tag == "spawn_50" || hit.collider.tag == "spawn_150" || hit.collider.tag == "spawn_500"))
 							this.GetTarget();
 					}
 					UnityEngine.Vector3 position1 = this.transform.position;
@@ -355,8 +355,8 @@ public class moveScript : UnityEngine.MonoBehaviour
 				}
 				else
 				{
-					this.hits = UnityEngine.Physics.RaycastAll(this.transform.position, new UnityEngine.Vector3(this.positionXai, this.positionYai, -1.43f), UnityEngine.Vector3.Distance(this.transform.position, new UnityEngine.Vector3(this.positionXai, this.positionYai, -1.43f)));
-					if (this.transform.tag == "spawn_50" || this.transform.tag == "spawn_150" || Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object) this.transform.tag, (object) Boo.Lang.Runtime.RuntimeServices.op_Member((object) "spawn_500", (System.Collections.IList) this.hits)))
+					this.hits = UnityEngine.Physics.RaycastAll(this.transform.position, new UnityEngine.Vector3(this.positionXai, this.positionYai, -1.43f) - this.transform.position, UnityEngine.Vector3.Distance(this.transform.position, new UnityEngine.Vector3(this.positionXai, this.positionYai, -1.43f)));
+					if (System.Array.Exists(this.hits, hit => hit.collider.tag == "spawn_50" || hit.collider.tag == "spawn_150" || hit.collider.tag == "spawn_500"))
 					{
 						this.positionYai = UnityEngine.Random.Range(-3.65f, 5.67f);
 						this.positionXai = UnityEngine.Random.Range(-7.99f, 7.94f);
@@ -389,8 +389,8 @@ public class moveScript : UnityEngine.MonoBehaviour
 				}
 				else
 				{
-					this.hits = UnityEngine.Physics.RaycastAll(this.transform.position, new UnityEngine.Vector3(this.positionXai, this.positionYai, -1.43f), UnityEngine.Vector3.Distance(this.transform.position, new UnityEngine.Vector3(this.positionXai, this.positionYai, -1.43f)));
-					if (this.transform.tag == "spawn_50" || this.transform.tag == "spawn_150" || Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object) this.transform.tag, (object) Boo.Lang.Runtime.RuntimeServices.op_Member((object) "spawn_500", (System.Collections.IList) this.hits)))
+					this.hits = UnityEngine.Physics.RaycastAll(this.transform.position, new UnityEngine.Vector3(this.positionXai, this.positionYai, -1.43f) - this.transform.position, UnityEngine.Vector3.Distance(this.transform.position, new UnityEngine.Vector3(this.positionXai, this.positionYai, -1.43f)));
+					if (System.Array.Exists(this.hits, hit => hit.collider.tag == "spawn_50" || hit.collider.tag == "spawn_150" || hit.collider.tag == "spawn_500"))
 					{
 						this.positionYai = UnityEngine.Random.Range(-3.65f, 5.67f);
 						this.positionXai = UnityEngine.Random.Range(-7.99f, 7.94f);
@@ -432,8 +432,8 @@ public class moveScript : UnityEngine.MonoBehaviour
 				}
 				else
 				{
-					this.hits = UnityEngine.Physics.RaycastAll(this.transform.position, new UnityEngine.Vector3(this.positionXai, this.positionYai, -1.43f), UnityEngine.Vector3.Distance(this.transform.position, new UnityEngine.Vector3(this.positionXai, this.positionYai, -1.43f)));
-					if (this.transform.tag == "spawn_50" || this.transform.tag == "spawn_150" || Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object) this.transform.tag, (object) Boo.Lang.Runtime.RuntimeServices.op_Member((object) "spawn_500", (System.Collections.IList) this.hits)))
+					this.hits = UnityEngine.Physics.RaycastAll(this.transform.position, new UnityEngine.Vector3(this.positionXai, this.positionYai, -1.43f) - this.transform.position, UnityEngine.Vector3.Distance(this.transform.position, new UnityEngine.Vector3(this.positionXai, this.positionYai, -1.43f)));
+					if (System.Array.Exists(this.hits, hit => hit.collider.tag == "spawn_50" || hit.collider.tag == "spawn_150" || hit.collider.tag == "spawn_500"))
 					{
 						this.positionYai = UnityEngine.Random.Range(-3.65f, 5.67f);
 						this.positionXai = UnityEngine.Random.Range(-7.99f, 7.94f);
@@ -450,7 +450,7 @@ public class moveScript : UnityEngine.MonoBehaviour
 				return;
 			if (this.score >= this.scoreEnemy)
 				this.feels = AiFeels.neutral;
-			if (!((pointStealScript) this.GetComponentInChildren(typeof(pointStealScript))).leeching)
+			if (!((pointStealScript) this.GetComponentInChildren(typeof(pointStealScript))).leeching && (this.target == null || this.target.tag != "spawnLeech"))
 				this.feels = AiFeels.neutral;
 			if (this.targetTimer <= 0f)
 			{
@@ -470,8 +470,8 @@ public class moveScript : UnityEngine.MonoBehaviour
 			}
 			else
 			{
-				this.hits = UnityEngine.Physics.RaycastAll(this.transform.position, new UnityEngine.Vector3(this.positionXai, this.positionYai, -1.43f), UnityEngine.Vector3.Distance(this.transform.position, new UnityEngine.Vector3(this.positionXai, this.positionYai, -1.43f)));
-				if (this.transform.tag == "spawn_50" || this.transform.tag == "spawn_150" || Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object) this.transform.tag, (object) Boo.Lang.Runtime.RuntimeServices.op_Member((object) "spawn_500", (System.Collections.IList) this.hits)))
+				this.hits = UnityEngine.Physics.RaycastAll(this.transform.position, new UnityEngine.Vector3(this.positionXai, this.positionYai, -1.43f) - this.transform.position, UnityEngine.Vector3.Distance(this.transform.position, new UnityEngine.Vector3(this.positionXai, this.positionYai, -1.43f)));
+				if (System.Array.Exists(this.hits, hit => hit.collider.tag == "spawn_50" || hit.collider.tag == "spawn_150" || hit.collider.tag == "spawn_500"))
 				{
 					this.positionYai = UnityEngine.Random.Range(-3.65f, 5.67f);
 					this.positionXai = UnityEngine.Random.Range(-7.99f, 7.94f);
@@ -511,6 +511,7 @@ public class moveScript : UnityEngine.MonoBehaviour
 				if (spawn.tag == "spawn1000" || spawn.tag == "spawn700")
 				{
 					this.target = spawn.transform;
+					break;
 				}
 				else
 					this.target = this.player.transform;
@@ -525,7 +526,7 @@ public class moveScript : UnityEngine.MonoBehaviour
 					this.target = gameObject.transform;
 					this.feels = AiFeels.excited;
 				}
-				if (gameObject.tag == "spawn1000" || gameObject.tag == "spawn700" || Boo.Lang.Runtime.RuntimeServices.EqualityOperator((object) gameObject.tag, (object) Boo.Lang.Runtime.RuntimeServices.op_Member((object) "spawn400", (System.Collections.IList) this.spawns)))
+				if (gameObject.tag == "spawn1000" || gameObject.tag == "spawn700" || gameObject.tag == "spawn400")
 				{
 					this.target = gameObject.transform;
 					this.feels = AiFeels.aggresive;

@@ -5,6 +5,7 @@ public class scaleScript : MonoBehaviour {
     public float scaleX;
     public float scaleY;
 	public float speed;
+	bool resetting;
 	
 	public void Update () {
 	transform.localScale = new Vector3(scaleX, scaleY, 0);
@@ -19,9 +20,10 @@ public class scaleScript : MonoBehaviour {
 	scaleX += Time.deltaTime * speed/1.9f;
 	scaleY += Time.deltaTime * speed/1.9f;}
 	
-	else {
+	else if (!resetting) {
 	scaleX = 0.1f;
 	scaleY = 0.1f;
+	resetting = true;
 	StartCoroutine(Reset());
 	}
 	}
@@ -34,6 +36,7 @@ public class scaleScript : MonoBehaviour {
 	aaa.a = ace;
 	
 	GetComponent<SpriteRenderer>().color = aaa;
+	resetting = false;
 	}
 	
 }

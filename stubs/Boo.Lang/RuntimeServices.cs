@@ -1,7 +1,6 @@
 // Stand-in for Boo.Lang.Runtime.RuntimeServices, the runtime helpers that decompiled UnityScript calls
 // (no package registry serves Boo). Only the members that moveScript calls.
 using System;
-using System.Collections;
 
 namespace Boo.Lang.Runtime
 {
@@ -14,23 +13,6 @@ namespace Boo.Lang.Runtime
 			lhs.CopyTo(result, 0);
 			rhs.CopyTo(result, lhs.Length);
 			return result;
-		}
-
-		// The == of UnityScript: compares values.
-		public static bool EqualityOperator(object lhs, object rhs)
-		{
-			return object.Equals(lhs, rhs);
-		}
-
-		// The "in" of UnityScript: whether the list holds the item.
-		public static bool op_Member(object lhs, IList rhs)
-		{
-			foreach (object item in rhs)
-			{
-				if (EqualityOperator(lhs, item))
-					return true;
-			}
-			return false;
 		}
 	}
 }

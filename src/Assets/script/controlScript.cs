@@ -309,9 +309,10 @@ public class controlScript : MonoBehaviour
 			this.backgroundPausedTitle.GetComponent<Renderer>().material.color = color;
 			this.lockedRed = false;
 			this.lockedBlue = false;
-			if (!(this.GetComponent<savedStatsScript>().fastestWin <= this.scoreTimer) && this.playerWon == jg)
+			if (this.playerWon == jg)
 			{
-				this.GetComponent<savedStatsScript>().fastestWin = this.scoreTimer;
+				if (!(this.GetComponent<savedStatsScript>().fastestWin <= this.scoreTimer))
+					this.GetComponent<savedStatsScript>().fastestWin = this.scoreTimer;
 				this.GetComponent<savedStatsScript>().wins = this.GetComponent<savedStatsScript>().wins + 1;
 				this.GetComponent<savedStatsScript>().SaveGame();
 				this.playerWon = false;
