@@ -30,8 +30,8 @@ public static class Program
 		{
 			case "quit":
 				return false;
-			case "move":
-				MoveMouse(new Vector3(Number(words[1]), Number(words[2]), 0f));
+			case "move" when words.Length > 2 && Number(words[1], out float x) && Number(words[2], out float y):
+				MoveMouse(new Vector3(x, y, 0f));
 				Engine.Frame();
 				break;
 			case "down":
@@ -39,7 +39,7 @@ public static class Program
 				Input.SetKey(KeyCode.Mouse0, words[0] == "down");
 				Engine.Frame();
 				break;
-			case "click":
+			case "click" when words.Length > 1:
 				GameObject target = GameObject.FindWithTag(words[1]);
 				if (target == null)
 				{
@@ -52,8 +52,8 @@ public static class Program
 			case "key":
 				Press(KeyCode.Escape);
 				break;
-			case "wait":
-				for (int frames = (int)Math.Round(Number(words[1]) / Time.frameTime); frames > 0; frames--)
+			case "wait" when words.Length > 1 && Number(words[1], out float seconds):
+				for (int frames = (int)Math.Round(seconds / Time.frameTime); frames > 0; frames--)
 					Engine.Frame();
 				break;
 			case "show":
@@ -66,9 +66,9 @@ public static class Program
 		return true;
 	}
 
-	static float Number(string word)
+	static bool Number(string word, out float value)
 	{
-		return float.Parse(word, CultureInfo.InvariantCulture);
+		return float.TryParse(word, NumberStyles.Float, CultureInfo.InvariantCulture, out value);
 	}
 
 	static void MoveMouse(Vector3 world)
