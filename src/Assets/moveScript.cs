@@ -254,41 +254,41 @@ public class moveScript : UnityEngine.MonoBehaviour
 				this.mover = raycastHit.collider.transform;
 				this.playerMove2 = true;
 			}
-			UnityEngine.Vector3 vector3_1 = UnityEngine.Camera.main.WorldToViewportPoint(this.transform.position);
-			UnityEngine.Vector3 vector3_2 = default(UnityEngine.Vector3);
+			UnityEngine.Vector3 viewportPosition = UnityEngine.Camera.main.WorldToViewportPoint(this.transform.position);
+			UnityEngine.Vector3 mouseViewport = default(UnityEngine.Vector3);
 			if (UnityEngine.Input.touchCount == 0 && UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Mouse0))
 			{
-				vector3_2 = UnityEngine.Camera.main.ScreenToViewportPoint(UnityEngine.Input.mousePosition);
+				mouseViewport = UnityEngine.Camera.main.ScreenToViewportPoint(UnityEngine.Input.mousePosition);
 			}
 			if (this.playerMove2 == true)
 			{
 				UnityEngine.Vector3 mousePosition = UnityEngine.Input.mousePosition;
 				mousePosition.z = -2.5f;
-				UnityEngine.Vector3 from = UnityEngine.Camera.main.ScreenToWorldPoint(mousePosition) - this.mover.parent.transform.position;
-				float num = UnityEngine.Mathf.Atan2(from.y, from.x) * 57.29578f;
-				this.mover.parent.transform.rotation = UnityEngine.Quaternion.AngleAxis(num - 90f, UnityEngine.Vector3.forward);
-				this.two = UnityEngine.Mathf.MoveTowardsAngle(this.two, num - 90f, UnityEngine.Time.deltaTime * 4000f);
-				this.one = (vector3_2.x - 0.5f) * 360f;
+				UnityEngine.Vector3 direction = UnityEngine.Camera.main.ScreenToWorldPoint(mousePosition) - this.mover.parent.transform.position;
+				float angle = UnityEngine.Mathf.Atan2(direction.y, direction.x) * 57.29578f;
+				this.mover.parent.transform.rotation = UnityEngine.Quaternion.AngleAxis(angle - 90f, UnityEngine.Vector3.forward);
+				this.two = UnityEngine.Mathf.MoveTowardsAngle(this.two, angle - 90f, UnityEngine.Time.deltaTime * 4000f);
+				this.one = (mouseViewport.x - 0.5f) * 360f;
 			}
-			if (vector3_1.x <= 0.01f)
+			if (viewportPosition.x <= 0.01f)
 			{
 				UnityEngine.Vector3 position = this.transform.position;
 				position.x = -8.73f;
 				this.transform.position = position;
 			}
-			else if (vector3_1.x >= 0.99f)
+			else if (viewportPosition.x >= 0.99f)
 			{
 				UnityEngine.Vector3 position = this.transform.position;
 				position.x = 8.9f;
 				this.transform.position = position;
 			}
-			if (vector3_1.y <= 0.01f)
+			if (viewportPosition.y <= 0.01f)
 			{
 				UnityEngine.Vector3 position = this.transform.position;
 				position.y = -3.87f;
 				this.transform.position = position;
 			}
-			else if (vector3_1.y >= 0.99f)
+			else if (viewportPosition.y >= 0.99f)
 			{
 				UnityEngine.Vector3 position = this.transform.position;
 				position.y = 6f;
@@ -493,13 +493,13 @@ public class moveScript : UnityEngine.MonoBehaviour
 		if (((pointStealScript) this.GetComponentInChildren(typeof(pointStealScript))).reversed == true)
 		{
 			this.spawns = (UnityScript.Lang.Array) Boo.Lang.Runtime.RuntimeServices.AddArrays(typeof(UnityEngine.GameObject), Boo.Lang.Runtime.RuntimeServices.AddArrays(typeof(UnityEngine.GameObject), Boo.Lang.Runtime.RuntimeServices.AddArrays(typeof(UnityEngine.GameObject), UnityEngine.GameObject.FindGameObjectsWithTag("spawn_50"), UnityEngine.GameObject.FindGameObjectsWithTag("spawn_150")), UnityEngine.GameObject.FindGameObjectsWithTag("spawn_500")), UnityEngine.GameObject.FindGameObjectsWithTag("spawnLeech"));
-			foreach (UnityEngine.GameObject gameObject in (System.Collections.IEnumerable) this.spawns)
+			foreach (UnityEngine.GameObject spawn in (System.Collections.IEnumerable) this.spawns)
 			{
-				UnityEngine.Vector3 vector3 = gameObject.transform.position - this.transform.position;
-				float sqrMagnitude = vector3.sqrMagnitude;
+				UnityEngine.Vector3 diff = spawn.transform.position - this.transform.position;
+				float sqrMagnitude = diff.sqrMagnitude;
 				if (sqrMagnitude < this.distance)
 				{
-					this.target = gameObject.transform;
+					this.target = spawn.transform;
 					this.distance = (int) sqrMagnitude;
 				}
 			}
@@ -519,25 +519,25 @@ public class moveScript : UnityEngine.MonoBehaviour
 		}
 		else
 		{
-			foreach (UnityEngine.GameObject gameObject in (System.Collections.IEnumerable) this.spawns)
+			foreach (UnityEngine.GameObject spawn in (System.Collections.IEnumerable) this.spawns)
 			{
-				if (gameObject.tag == "spawnLeech" && this.score + 500 < this.scoreEnemy)
+				if (spawn.tag == "spawnLeech" && this.score + 500 < this.scoreEnemy)
 				{
-					this.target = gameObject.transform;
+					this.target = spawn.transform;
 					this.feels = AiFeels.excited;
 				}
-				if (gameObject.tag == "spawn1000" || gameObject.tag == "spawn700" || gameObject.tag == "spawn400")
+				if (spawn.tag == "spawn1000" || spawn.tag == "spawn700" || spawn.tag == "spawn400")
 				{
-					this.target = gameObject.transform;
+					this.target = spawn.transform;
 					this.feels = AiFeels.aggresive;
 				}
 				else
 				{
-					UnityEngine.Vector3 vector3 = gameObject.transform.position - this.transform.position;
-					float sqrMagnitude = vector3.sqrMagnitude;
+					UnityEngine.Vector3 diff = spawn.transform.position - this.transform.position;
+					float sqrMagnitude = diff.sqrMagnitude;
 					if (sqrMagnitude < this.distance)
 					{
-						this.target = gameObject.transform;
+						this.target = spawn.transform;
 						this.distance = (int) sqrMagnitude;
 					}
 				}

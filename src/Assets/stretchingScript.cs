@@ -11,12 +11,12 @@ public class stretchingScript : MonoBehaviour {
 		changeX.x = _0;
 		transform.localScale = changeX;
 		float _1 = transform.localScale.y + Time.deltaTime * 1.5f;
-		Vector3 changeYongui = transform.localScale;
-		changeYongui.y = _1;
-		transform.localScale = changeYongui;
+		Vector3 changeY = transform.localScale;
+		changeY.y = _1;
+		transform.localScale = changeY;
 		float _2 = transform.localScale.z + Time.deltaTime * 1.5f;
-		Vector3 changerZirodoni = transform.localScale;
-		changerZirodoni.z = _2;
-		transform.localScale = changerZirodoni;
+		Vector3 changeZ = transform.localScale;
+		changeZ.z = _2;
+		transform.localScale = changeZ;
 	}
 }

@@ -20,37 +20,34 @@ public class fontDisplayOnPlayerScript : MonoBehaviour
 		{
 			if (this.transform.parent.name == "red" || this.transform.parent.name == "redShield")
 			{
-				Vector3 tartgetVelocity;
-				Vector3 tartgetVelocity1;
-				tartgetVelocity = this.transform.localPosition;
-				tartgetVelocity.x = 1.09f;
-				this.transform.localPosition = tartgetVelocity;
-				tartgetVelocity1 = this.transform.localPosition;
-				tartgetVelocity1.y = 0.62f;
-				this.transform.localPosition = tartgetVelocity1;
+				Vector3 localPosition;
+				localPosition = this.transform.localPosition;
+				localPosition.x = 1.09f;
+				this.transform.localPosition = localPosition;
+				localPosition = this.transform.localPosition;
+				localPosition.y = 0.62f;
+				this.transform.localPosition = localPosition;
 			}
 			if (this.transform.parent.name == "blue" || this.transform.parent.name == "blueShield")
 			{
-				Vector3 tartgetVelocity2;
-				Vector3 tartgetVelocity3;
-				tartgetVelocity2 = this.transform.localPosition;
-				tartgetVelocity2.x = -1.09f;
-				this.transform.localPosition = tartgetVelocity2;
-				tartgetVelocity3 = this.transform.localPosition;
-				tartgetVelocity3.y = 0.62f;
-				this.transform.localPosition = tartgetVelocity3;
+				Vector3 localPosition;
+				localPosition = this.transform.localPosition;
+				localPosition.x = -1.09f;
+				this.transform.localPosition = localPosition;
+				localPosition = this.transform.localPosition;
+				localPosition.y = 0.62f;
+				this.transform.localPosition = localPosition;
 			}
 		}
 		else
 		{
-			Vector3 tartgetVelocity4;
-			Vector3 tartgetVelocity5;
-			tartgetVelocity4 = this.transform.localPosition;
-			tartgetVelocity4.x = (float)0;
-			this.transform.localPosition = tartgetVelocity4;
-			tartgetVelocity5 = this.transform.localPosition;
-			tartgetVelocity5.y = (float)0;
-			this.transform.localPosition = tartgetVelocity5;
+			Vector3 localPosition;
+			localPosition = this.transform.localPosition;
+			localPosition.x = (float)0;
+			this.transform.localPosition = localPosition;
+			localPosition = this.transform.localPosition;
+			localPosition.y = (float)0;
+			this.transform.localPosition = localPosition;
 		}
 	}
 

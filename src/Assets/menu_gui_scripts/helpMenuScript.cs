@@ -33,14 +33,13 @@ public class helpMenuScript : MonoBehaviour
 			this.adjustment1 = -0.03f;
 			this.adjustment2 = -0.01f;
 			this.adjustment3 = 0.002f;
-			Vector3 tartgetVelocity;
-			Vector3 tartgetVelocity1;
-			tartgetVelocity = this.transform.localPosition;
-			tartgetVelocity.x = -0.11f;
-			this.transform.localPosition = tartgetVelocity;
-			tartgetVelocity1 = this.transform.localPosition;
-			tartgetVelocity1.y = 1.35f;
-			this.transform.localPosition = tartgetVelocity1;
+			Vector3 localPosition;
+			localPosition = this.transform.localPosition;
+			localPosition.x = -0.11f;
+			this.transform.localPosition = localPosition;
+			localPosition = this.transform.localPosition;
+			localPosition.y = 1.35f;
+			this.transform.localPosition = localPosition;
 		}
 		else if (this.resolutionCurrent == this.resolution2)
 		{

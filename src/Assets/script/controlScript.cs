@@ -499,9 +499,9 @@ public class controlScript : MonoBehaviour
 		allSpawns.AddRange(GameObject.FindGameObjectsWithTag("spawnReverse"));
 		allSpawns.AddRange(GameObject.FindGameObjectsWithTag("spawnBad"));
 		this.spawns = allSpawns.ToArray();
-		foreach (GameObject bullet in this.spawns)
+		foreach (GameObject spawn in this.spawns)
 		{
-			UnityEngine.Object.Destroy(bullet);
+			UnityEngine.Object.Destroy(spawn);
 		}
 	}
 
