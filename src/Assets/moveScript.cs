@@ -67,34 +67,34 @@ public class moveScript : UnityEngine.MonoBehaviour
 		resolution3 = UnityEngine.Mathf.Round(177.91667f);
 		resolution4 = UnityEngine.Mathf.Round(170.66667f);
 		resolution5 = UnityEngine.Mathf.Round(160f);
-		resolutionCurrent = UnityEngine.Mathf.Round(((float) UnityEngine.Screen.width + (float) 0) / ((float) UnityEngine.Screen.height + (float) 0) * 100f);
+		resolutionCurrent = UnityEngine.Mathf.Round(((float) UnityEngine.Screen.width + 0) / ((float) UnityEngine.Screen.height + 0) * 100f);
 		if (this.name == "red")
 		{
-			if ((double) resolutionCurrent == (double) resolution1)
+			if (resolutionCurrent == resolution1)
 			{
 				adjustment1 = -0.03f;
 				adjustment2 = 0.004f;
 				adjustment3 = 0f;
 			}
-			else if ((double) resolutionCurrent == (double) resolution2)
+			else if (resolutionCurrent == resolution2)
 			{
 				adjustment1 = 0.001f;
 				adjustment2 = 0f;
 				adjustment3 = 0f;
 			}
-			else if ((double) resolutionCurrent == (double) resolution3)
+			else if (resolutionCurrent == resolution3)
 			{
 				adjustment1 = 0.005f;
 				adjustment2 = 0f;
 				adjustment3 = 0f;
 			}
-			else if ((double) resolutionCurrent == (double) resolution4)
+			else if (resolutionCurrent == resolution4)
 			{
 				adjustment1 = 0f;
 				adjustment2 = 0.002f;
 				adjustment3 = 0f;
 			}
-			else if ((double) resolutionCurrent == (double) resolution5)
+			else if (resolutionCurrent == resolution5)
 			{
 				adjustment1 = -0.03f;
 				adjustment2 = 0.003f;
@@ -103,31 +103,31 @@ public class moveScript : UnityEngine.MonoBehaviour
 		}
 		else if (this.name == "blue")
 		{
-			if ((double) resolutionCurrent == (double) resolution1)
+			if (resolutionCurrent == resolution1)
 			{
 				adjustment1 = 0.025f;
 				adjustment2 = 0.005f;
 				adjustment3 = 0f;
 			}
-			else if ((double) resolutionCurrent == (double) resolution2)
+			else if (resolutionCurrent == resolution2)
 			{
 				adjustment1 = 0.001f;
 				adjustment2 = 0f;
 				adjustment3 = 0f;
 			}
-			else if ((double) resolutionCurrent == (double) resolution3)
+			else if (resolutionCurrent == resolution3)
 			{
 				adjustment1 = 0.005f;
 				adjustment2 = 0f;
 				adjustment3 = 0f;
 			}
-			else if ((double) resolutionCurrent == (double) resolution4)
+			else if (resolutionCurrent == resolution4)
 			{
 				adjustment1 = 0f;
 				adjustment2 = 0.002f;
 				adjustment3 = 0f;
 			}
-			else if ((double) resolutionCurrent == (double) resolution5)
+			else if (resolutionCurrent == resolution5)
 			{
 				adjustment1 = 0.02f;
 				adjustment2 = 0.003f;
@@ -144,49 +144,49 @@ public class moveScript : UnityEngine.MonoBehaviour
 			{
 				this.player = UnityEngine.GameObject.FindWithTag("Player");
 			}
-			this.scoreEnemy = ((moveScript) this.player.GetComponent(typeof(moveScript))).score;
+			this.scoreEnemy = this.player.GetComponent<moveScript>().score;
 			if (this.difficulty == 0)
 			{
-				this.difficulty = ((controlScript) this.dungeonMaster.GetComponent(typeof(controlScript))).difficulty;
+				this.difficulty = this.dungeonMaster.GetComponent<controlScript>().difficulty;
 				this.SetDifficulty();
 				this.difficultySpawn = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(this.difficultyTexture, new UnityEngine.Vector3(7.4f, -3.6f, -2.803f), this.difficultyTexture.transform.rotation);
-				((difficultyTextScript) this.difficultySpawn.GetComponent(typeof(difficultyTextScript))).difficulty = this.difficulty;
+				this.difficultySpawn.GetComponent<difficultyTextScript>().difficulty = this.difficulty;
 			}
 		}
 		if (this.power1Bool == true)
 		{
-			((powerUpTextureScript) this.power1.GetComponent(typeof(powerUpTextureScript))).timer = 10;
+			this.power1.GetComponent<powerUpTextureScript>().timer = 10;
 			this.power1.SetActive(true);
 			this.power1Bool = false;
 		}
 		if (this.power2Bool == true)
 		{
-			((powerUpTextureScript) this.power2.GetComponent(typeof(powerUpTextureScript))).timer = 15;
+			this.power2.GetComponent<powerUpTextureScript>().timer = 15;
 			this.power2.SetActive(true);
 			this.power2Bool = false;
 		}
 		if (this.power3Bool == true)
 		{
-			((powerUpTextureScript) this.power3.GetComponent(typeof(powerUpTextureScript))).timer = 15;
+			this.power3.GetComponent<powerUpTextureScript>().timer = 15;
 			this.power3.SetActive(true);
 			this.power3Bool = false;
 		}
 		if (this.reversed == true)
 		{
-			((pointStealScript) this.gameObject.GetComponentInChildren(typeof(pointStealScript))).reversed = true;
-			((pointStealScript) this.gameObject.GetComponentInChildren(typeof(pointStealScript))).reversedTimer = 10;
+			this.gameObject.GetComponentInChildren<pointStealScript>().reversed = true;
+			this.gameObject.GetComponentInChildren<pointStealScript>().reversedTimer = 10;
 			this.reversed = false;
 		}
 		if (this.leeching == true)
 		{
-			((pointStealScript) this.gameObject.GetComponentInChildren(typeof(pointStealScript))).leeching = true;
-			((pointStealScript) this.gameObject.GetComponentInChildren(typeof(pointStealScript))).leechTimer = 10;
+			this.gameObject.GetComponentInChildren<pointStealScript>().leeching = true;
+			this.gameObject.GetComponentInChildren<pointStealScript>().leechTimer = 10;
 			this.leeching = false;
 		}
 		if (this.shielded == true)
 		{
-			((pointStealScript) this.gameObject.GetComponentInChildren(typeof(pointStealScript))).shielded = true;
-			((pointStealScript) this.gameObject.GetComponentInChildren(typeof(pointStealScript))).shieldTimer = 15;
+			this.gameObject.GetComponentInChildren<pointStealScript>().shielded = true;
+			this.gameObject.GetComponentInChildren<pointStealScript>().shieldTimer = 15;
 			this.shielded = false;
 		}
 		if (this.tag == "red" || this.tag == "blue")
@@ -208,7 +208,7 @@ public class moveScript : UnityEngine.MonoBehaviour
 		}
 		if (this.dungeonMaster.tag == "endGameState")
 		{
-			((pointStealScript) this.GetComponentInChildren(typeof(pointStealScript))).shieldTimer = -1;
+			this.GetComponentInChildren<pointStealScript>().shieldTimer = -1;
 			if (this.name == "redShield")
 				this.name = "red";
 			else if (this.name == "blueShield")
@@ -220,7 +220,7 @@ public class moveScript : UnityEngine.MonoBehaviour
 		{
 			this.dungeonMaster.tag = "endGameState";
 			if (this.tag == "Player")
-				((controlScript) this.dungeonMaster.GetComponent(typeof(controlScript))).playerWon = true;
+				this.dungeonMaster.GetComponent<controlScript>().playerWon = true;
 			if (this.name == "red" || this.name == "redShield")
 				this.redWin.SetActive(true);
 			else if (this.name == "blue" || this.name == "blueShield")
@@ -298,10 +298,10 @@ public class moveScript : UnityEngine.MonoBehaviour
 			if (this.playerMove2 == true)
 			{
 				UnityEngine.Vector3 position1 = this.transform.position;
-				position1.x = UnityEngine.Mathf.MoveTowards(this.transform.position.x, this.moveDirection.transform.position.x, UnityEngine.Time.deltaTime * 10f * ((distanceScript) this.mover.GetComponent(typeof(distanceScript))).distance);
+				position1.x = UnityEngine.Mathf.MoveTowards(this.transform.position.x, this.moveDirection.transform.position.x, UnityEngine.Time.deltaTime * 10f * this.mover.GetComponent<distanceScript>().distance);
 				this.transform.position = position1;
 				UnityEngine.Vector3 position2 = this.transform.position;
-				position2.y = UnityEngine.Mathf.MoveTowards(this.transform.position.y, this.moveDirection.transform.position.y, UnityEngine.Time.deltaTime * 10f * ((distanceScript) this.mover.GetComponent(typeof(distanceScript))).distance);
+				position2.y = UnityEngine.Mathf.MoveTowards(this.transform.position.y, this.moveDirection.transform.position.y, UnityEngine.Time.deltaTime * 10f * this.mover.GetComponent<distanceScript>().distance);
 				this.transform.position = position2;
 			}
 			if (this.playerMove2 == true)
@@ -450,7 +450,7 @@ public class moveScript : UnityEngine.MonoBehaviour
 				return;
 			if (this.score >= this.scoreEnemy)
 				this.feels = AiFeels.neutral;
-			if (!((pointStealScript) this.GetComponentInChildren(typeof(pointStealScript))).leeching && (this.target == null || this.target.tag != "spawnLeech"))
+			if (!this.GetComponentInChildren<pointStealScript>().leeching && (this.target == null || this.target.tag != "spawnLeech"))
 				this.feels = AiFeels.neutral;
 			if (this.targetTimer <= 0f)
 			{
@@ -490,10 +490,10 @@ public class moveScript : UnityEngine.MonoBehaviour
 	{
 		this.spawns = (UnityScript.Lang.Array) Boo.Lang.Runtime.RuntimeServices.AddArrays(typeof(UnityEngine.GameObject), Boo.Lang.Runtime.RuntimeServices.AddArrays(typeof(UnityEngine.GameObject), Boo.Lang.Runtime.RuntimeServices.AddArrays(typeof(UnityEngine.GameObject), Boo.Lang.Runtime.RuntimeServices.AddArrays(typeof(UnityEngine.GameObject), Boo.Lang.Runtime.RuntimeServices.AddArrays(typeof(UnityEngine.GameObject), Boo.Lang.Runtime.RuntimeServices.AddArrays(typeof(UnityEngine.GameObject), UnityEngine.GameObject.FindGameObjectsWithTag("spawn100"), UnityEngine.GameObject.FindGameObjectsWithTag("spawn200")), UnityEngine.GameObject.FindGameObjectsWithTag("spawn400")), UnityEngine.GameObject.FindGameObjectsWithTag("spawn700")), UnityEngine.GameObject.FindGameObjectsWithTag("spawn1000")), UnityEngine.GameObject.FindGameObjectsWithTag("spawnShield")), UnityEngine.GameObject.FindGameObjectsWithTag("spawnLeech"));
 		this.distance = 450;
-		if (((pointStealScript) this.GetComponentInChildren(typeof(pointStealScript))).reversed == true)
+		if (this.GetComponentInChildren<pointStealScript>().reversed == true)
 		{
 			this.spawns = (UnityScript.Lang.Array) Boo.Lang.Runtime.RuntimeServices.AddArrays(typeof(UnityEngine.GameObject), Boo.Lang.Runtime.RuntimeServices.AddArrays(typeof(UnityEngine.GameObject), Boo.Lang.Runtime.RuntimeServices.AddArrays(typeof(UnityEngine.GameObject), UnityEngine.GameObject.FindGameObjectsWithTag("spawn_50"), UnityEngine.GameObject.FindGameObjectsWithTag("spawn_150")), UnityEngine.GameObject.FindGameObjectsWithTag("spawn_500")), UnityEngine.GameObject.FindGameObjectsWithTag("spawnLeech"));
-			foreach (UnityEngine.GameObject spawn in (System.Collections.IEnumerable) this.spawns)
+			foreach (UnityEngine.GameObject spawn in this.spawns)
 			{
 				UnityEngine.Vector3 diff = spawn.transform.position - this.transform.position;
 				float sqrMagnitude = diff.sqrMagnitude;
@@ -506,7 +506,7 @@ public class moveScript : UnityEngine.MonoBehaviour
 		}
 		else if (this.feels == AiFeels.excited)
 		{
-			foreach (UnityEngine.GameObject spawn in (System.Collections.IEnumerable) this.spawns)
+			foreach (UnityEngine.GameObject spawn in this.spawns)
 			{
 				if (spawn.tag == "spawn1000" || spawn.tag == "spawn700")
 				{
@@ -519,7 +519,7 @@ public class moveScript : UnityEngine.MonoBehaviour
 		}
 		else
 		{
-			foreach (UnityEngine.GameObject spawn in (System.Collections.IEnumerable) this.spawns)
+			foreach (UnityEngine.GameObject spawn in this.spawns)
 			{
 				if (spawn.tag == "spawnLeech" && this.score + 500 < this.scoreEnemy)
 				{
@@ -587,32 +587,32 @@ public class moveScript : UnityEngine.MonoBehaviour
 		if (other.tag == "spawn100")
 		{
 			if (this.tag == "Player")
-				((UnityEngine.AudioSource) this.GetComponent(typeof(UnityEngine.AudioSource))).pitch = 0.7f;
+				this.GetComponent<UnityEngine.AudioSource>().pitch = 0.7f;
 			else if (this.tag == "ai")
-				((UnityEngine.AudioSource) this.GetComponent(typeof(UnityEngine.AudioSource))).pitch = 0.5f;
-			((UnityEngine.AudioSource) this.GetComponent(typeof(UnityEngine.AudioSource))).time = 0.0f;
-			((UnityEngine.AudioSource) this.GetComponent(typeof(UnityEngine.AudioSource))).Play();
-			UnityEngine.GameObject gameObject = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(this.burst, new UnityEngine.Vector3(this.transform.position.x, this.transform.position.y, 2.11f), this.burst.transform.rotation);
+				this.GetComponent<UnityEngine.AudioSource>().pitch = 0.5f;
+			this.GetComponent<UnityEngine.AudioSource>().time = 0.0f;
+			this.GetComponent<UnityEngine.AudioSource>().Play();
+			UnityEngine.Object.Instantiate(this.burst, new UnityEngine.Vector3(this.transform.position.x, this.transform.position.y, 2.11f), this.burst.transform.rotation);
 		}
 		if (other.tag == "spawn1000")
 		{
 			if (this.tag == "Player")
-				((UnityEngine.AudioSource) this.GetComponent(typeof(UnityEngine.AudioSource))).pitch = 0.7f;
+				this.GetComponent<UnityEngine.AudioSource>().pitch = 0.7f;
 			else if (this.tag == "ai")
-				((UnityEngine.AudioSource) this.GetComponent(typeof(UnityEngine.AudioSource))).pitch = 0.5f;
-			((UnityEngine.AudioSource) this.GetComponent(typeof(UnityEngine.AudioSource))).time = 0.0f;
-			((UnityEngine.AudioSource) this.GetComponent(typeof(UnityEngine.AudioSource))).Play();
+				this.GetComponent<UnityEngine.AudioSource>().pitch = 0.5f;
+			this.GetComponent<UnityEngine.AudioSource>().time = 0.0f;
+			this.GetComponent<UnityEngine.AudioSource>().Play();
 			UnityEngine.Object.Instantiate(this.burstGold, new UnityEngine.Vector3(this.transform.position.x, this.transform.position.y, 2.11f), this.burstGold.transform.rotation);
 		}
 		if (other.tag != "spawn_50")
 			return;
 		if (this.tag == "Player")
-			((UnityEngine.AudioSource) this.GetComponent(typeof(UnityEngine.AudioSource))).pitch = -0.8f;
+			this.GetComponent<UnityEngine.AudioSource>().pitch = -0.8f;
 		else if (this.tag == "ai")
-			((UnityEngine.AudioSource) this.GetComponent(typeof(UnityEngine.AudioSource))).pitch = -0.9f;
-		((UnityEngine.AudioSource) this.GetComponent(typeof(UnityEngine.AudioSource))).time = 0.182f;
-		((UnityEngine.AudioSource) this.GetComponent(typeof(UnityEngine.AudioSource))).Play();
-		UnityEngine.GameObject gameObject1 = (UnityEngine.GameObject) UnityEngine.Object.Instantiate(this.burstBlack, new UnityEngine.Vector3(this.transform.position.x, this.transform.position.y, 2.11f), this.burstBlack.transform.rotation);
+			this.GetComponent<UnityEngine.AudioSource>().pitch = -0.9f;
+		this.GetComponent<UnityEngine.AudioSource>().time = 0.182f;
+		this.GetComponent<UnityEngine.AudioSource>().Play();
+		UnityEngine.Object.Instantiate(this.burstBlack, new UnityEngine.Vector3(this.transform.position.x, this.transform.position.y, 2.11f), this.burstBlack.transform.rotation);
 	}
 	
 	public virtual void Main()

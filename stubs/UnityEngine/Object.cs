@@ -254,15 +254,11 @@ namespace UnityEngine
 
 		internal override bool destroyed { get { return gameObject.isDestroyed; } }
 
-		public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
-
 		public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-
-		public Component GetComponentInChildren(Type type) { return gameObject.GetComponentInChildren(type); }
 
 		public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
 
-		public Component GetComponentInParent(Type type) { return gameObject.GetComponentInParent(type); }
+		public T GetComponentInParent<T>() { return gameObject.GetComponentInParent<T>(); }
 
 		public void SendMessage(string methodName) { gameObject.SendMessage(methodName); }
 	}

@@ -11,8 +11,8 @@ public class fadeParentScript : MonoBehaviour
 		Color color1;
 		float x;
 		x = this.dungeonMaster.GetComponent<SpriteRenderer>().color.a;
-		color1 = ((SpriteRenderer)base.gameObject.GetComponent(typeof(SpriteRenderer))).color;
+		color1 = base.gameObject.GetComponent<SpriteRenderer>().color;
 		color1.a = x;
-		((SpriteRenderer)base.gameObject.GetComponent(typeof(SpriteRenderer))).color = color1;
+		base.gameObject.GetComponent<SpriteRenderer>().color = color1;
 	}
 }

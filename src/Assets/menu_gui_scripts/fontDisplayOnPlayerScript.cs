@@ -43,17 +43,17 @@ public class fontDisplayOnPlayerScript : MonoBehaviour
 		{
 			Vector3 localPosition;
 			localPosition = this.transform.localPosition;
-			localPosition.x = (float)0;
+			localPosition.x = 0f;
 			this.transform.localPosition = localPosition;
 			localPosition = this.transform.localPosition;
-			localPosition.y = (float)0;
+			localPosition.y = 0f;
 			this.transform.localPosition = localPosition;
 		}
 	}
 
 	public virtual void GetScore()
 	{
-		this.score = ((moveScript)this.GetComponentInParent(typeof(moveScript))).score;
+		this.score = this.GetComponentInParent<moveScript>().score;
 	}
 
 	public virtual void OnGUI()

@@ -18,7 +18,7 @@ public class fontTestScript : MonoBehaviour
 
 	public virtual void GetScore()
 	{
-		this.score = ((repulsionScript)this.GetComponentInParent(typeof(repulsionScript))).localScore;
+		this.score = this.GetComponentInParent<repulsionScript>().localScore;
 	}
 
 	public virtual void OnGUI()

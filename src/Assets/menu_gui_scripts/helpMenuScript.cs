@@ -27,7 +27,7 @@ public class helpMenuScript : MonoBehaviour
 		this.resolution3 = Mathf.Round(177.917f);
 		this.resolution4 = Mathf.Round(170.667f);
 		this.resolution5 = Mathf.Round(160);
-		this.resolutionCurrent = Mathf.Round((float)((float)(Screen.width + (int)((float)0))) / (float)((float)(Screen.height + (int)((float)0))) * 100f);
+		this.resolutionCurrent = Mathf.Round(((float)Screen.width + 0) / ((float)Screen.height + 0) * 100f);
 		if (this.resolutionCurrent == this.resolution1)
 		{
 			this.adjustment1 = -0.03f;

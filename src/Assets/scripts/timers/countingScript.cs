@@ -20,22 +20,22 @@ public class countingScript : MonoBehaviour
 
 	public void UpdateDisabled()
 	{
-		((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).enabled = ((delayScript)counter.GetComponent(typeof(delayScript))).counting;
-		if (!(((delayScript)counter.GetComponent(typeof(delayScript))).downTimer <= 2f))
+		GetComponent<SpriteRenderer>().enabled = counter.GetComponent<delayScript>().counting;
+		if (!(counter.GetComponent<delayScript>().downTimer <= 2f))
 		{
-			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = one;
+			GetComponent<SpriteRenderer>().sprite = one;
 		}
-		if (!(((delayScript)counter.GetComponent(typeof(delayScript))).downTimer <= 1f) && !(((delayScript)counter.GetComponent(typeof(delayScript))).downTimer > 2f))
+		if (!(counter.GetComponent<delayScript>().downTimer <= 1f) && !(counter.GetComponent<delayScript>().downTimer > 2f))
 		{
-			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = two;
+			GetComponent<SpriteRenderer>().sprite = two;
 		}
-		if (!(((delayScript)counter.GetComponent(typeof(delayScript))).downTimer <= 0f) && !(((delayScript)counter.GetComponent(typeof(delayScript))).downTimer > 1f))
+		if (!(counter.GetComponent<delayScript>().downTimer <= 0f) && !(counter.GetComponent<delayScript>().downTimer > 1f))
 		{
-			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = three;
+			GetComponent<SpriteRenderer>().sprite = three;
 		}
-		if (!(((delayScript)counter.GetComponent(typeof(delayScript))).downTimer > 0f))
+		if (!(counter.GetComponent<delayScript>().downTimer > 0f))
 		{
-			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = four;
+			GetComponent<SpriteRenderer>().sprite = four;
 		}
 	}
 }
