@@ -265,7 +265,7 @@ public class moveScript : UnityEngine.MonoBehaviour
 				UnityEngine.Vector3 mousePosition = UnityEngine.Input.mousePosition;
 				mousePosition.z = -2.5f;
 				UnityEngine.Vector3 direction = UnityEngine.Camera.main.ScreenToWorldPoint(mousePosition) - this.mover.parent.transform.position;
-				float angle = UnityEngine.Mathf.Atan2(direction.y, direction.x) * 57.29578f;
+				float angle = UnityEngine.Mathf.Atan2(direction.y, direction.x) * UnityEngine.Mathf.Rad2Deg;
 				this.mover.parent.transform.rotation = UnityEngine.Quaternion.AngleAxis(angle - 90f, UnityEngine.Vector3.forward);
 				this.two = UnityEngine.Mathf.MoveTowardsAngle(this.two, angle - 90f, UnityEngine.Time.deltaTime * 4000f);
 				this.one = (mouseViewport.x - 0.5f) * 360f;

@@ -33,45 +33,40 @@ public class muteButtonPrint : MonoBehaviour {
 		adjustment1 = 0;
 		adjustment2 = 0;
 		adjustment3 = 0;
-		float xx = -3.05f;
 		Vector3 pos = transform.localPosition;
-      	pos.x = xx;
+      	pos.x = -3.05f;
     	transform.localPosition = pos;
 		}
 		else if(resolutionCurrent == resolution2){
 		adjustment1 = 0.001f;
 		adjustment2 = 0;
 		adjustment3 = 0;
-		float xx = -3.38f;
 		Vector3 pos = transform.localPosition;
-      	pos.x = xx;
+      	pos.x = -3.38f;
     	transform.localPosition = pos;
 		}
 		else if(resolutionCurrent == resolution3){
 		adjustment1 = 0.035f;
 		adjustment2 = -0.005f;
 		adjustment3 = 0;
-		float xx = -3.62f;
 		Vector3 pos = transform.localPosition;
-      	pos.x = xx;
+      	pos.x = -3.62f;
     	transform.localPosition = pos;
 		}
 		else if(resolutionCurrent == resolution4){
 		adjustment1 = 0.02f;
 		adjustment2 = 0;
 		adjustment3 = 0;
-		float xx = -3.47f;
 		Vector3 pos = transform.localPosition;
-      	pos.x = xx;
+      	pos.x = -3.47f;
     	transform.localPosition = pos;
 		}
 		else if(resolutionCurrent == resolution5){
 		adjustment1 = 0;
 		adjustment2 = 0;
 		adjustment3 = 0;
-		float xx = -3.26f;
 		Vector3 pos = transform.localPosition;
-      	pos.x = xx;
+      	pos.x = -3.26f;
     	transform.localPosition = pos;
 		}
 	}

@@ -100,7 +100,6 @@ public class repulsionScript : MonoBehaviour {
 	
 	 
 	public void OnTriggerEnter(Collider other) { 
-	bool check = true;
 	player = other.gameObject;
 
 	if(tag == "spawn_50" || tag == "spawn_150" || tag == "spawn_500")
@@ -113,7 +112,7 @@ public class repulsionScript : MonoBehaviour {
    
     if (other.tag == "Player" || other.tag == "ai"){
     moveScript aa  = other.GetComponent<moveScript>() ; 
-     if (other.GetComponentInChildren<pointStealScript>().reversed == check){
+     if (other.GetComponentInChildren<pointStealScript>().reversed){
      	localScore = -localScore;
      	if(tag == "spawn_50" || tag == "spawn_150" || tag == "spawn_500")
      	{

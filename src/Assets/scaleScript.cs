@@ -31,9 +31,8 @@ public class scaleScript : MonoBehaviour {
 	 	yield return new WaitForSeconds (0.3f);
 	 scaleX = 0;
 	scaleY = 0;
-	int ace = 1;
 	Color aaa = GetComponent<SpriteRenderer>().color;
-	aaa.a = ace;
+	aaa.a = 1;
 	
 	GetComponent<SpriteRenderer>().color = aaa;
 	resetting = false;

@@ -24,9 +24,8 @@ public float adjustment3;
 			adjustment1 = 0;
 			adjustment2 = 0;
 			adjustment3 = 0;
-			float _0 = -19.3f;
 			Vector3 changeXLocal2 = transform.localPosition;
-			changeXLocal2.x = _0;
+			changeXLocal2.x = -19.3f;
 			transform.localPosition = changeXLocal2;
 		}
 		else if (resolutionCurrent == resolution2){
@@ -38,27 +37,24 @@ public float adjustment3;
 			adjustment1 = (float)0.035;
 			adjustment2 = (float)-0.005;
 			adjustment3 = 0;
-			float _1 = -23.34f;
 			Vector3 changeXLocal3 = transform.localPosition;
-			changeXLocal3.x = _1;
+			changeXLocal3.x = -23.34f;
 			transform.localPosition = changeXLocal3;
 		}
 		else if (resolutionCurrent == resolution4){
 			adjustment1 = (float)0.02;
 			adjustment2 = 0;
 			adjustment3 = 0;
-			float _2 = -22.34f;
 			Vector3 changeXLocal = transform.localPosition;
-			changeXLocal.x = _2;
+			changeXLocal.x = -22.34f;
 			transform.localPosition = changeXLocal;
 		}
 		else if (resolutionCurrent == resolution5){
 			adjustment1 = 0;
 			adjustment2 = 0;
 			adjustment3 = 0;
-			float _3 = -20.87f;
 			Vector3 changeXLocal4 = transform.localPosition;
-			changeXLocal4.x = _3;
+			changeXLocal4.x = -20.87f;
 			transform.localPosition = changeXLocal4;
 		}
 	}

@@ -52,9 +52,8 @@ public float adjustment4;
 			adjustment4 = -2.39f;
 		}
 		
-		float _4 = adjustment4;
 		Vector3 changeXLocal2 = transform.localPosition;
-		changeXLocal2.x = _4;
+		changeXLocal2.x = adjustment4;
 		transform.localPosition = changeXLocal2;
 	}
 }

@@ -136,6 +136,8 @@ namespace UnityEngine
 
 	public static class Mathf
 	{
+		public const float Rad2Deg = 57.29578f;
+
 		// Half to even, as Unity rounds.
 		public static float Round(float f)
 		{

@@ -140,8 +140,6 @@ public class controlScript : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool jg;
-		jg = true;
 		Color color;
 		Vector3 position;
 		if (this.ii <= 0)
@@ -309,7 +307,7 @@ public class controlScript : MonoBehaviour
 			this.backgroundPausedTitle.GetComponent<Renderer>().material.color = color;
 			this.lockedRed = false;
 			this.lockedBlue = false;
-			if (this.playerWon == jg)
+			if (this.playerWon)
 			{
 				if (!(this.GetComponent<savedStatsScript>().fastestWin <= this.scoreTimer))
 					this.GetComponent<savedStatsScript>().fastestWin = this.scoreTimer;

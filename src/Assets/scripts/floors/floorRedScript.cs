@@ -19,9 +19,9 @@ public class floorRedScript : MonoBehaviour
 		localScale2.y = a2;
 		transform.localScale = localScale2;
 		transform.Rotate(0f, 0f, Time.deltaTime * 140f);
-		float num4 = GetComponent<SpriteRenderer>().color.a + Time.deltaTime * -0.85f;
+		float a3 = GetComponent<SpriteRenderer>().color.a + Time.deltaTime * -0.85f;
 		Color color = GetComponent<SpriteRenderer>().color;
-		color.a = num4;
+		color.a = a3;
 		GetComponent<SpriteRenderer>().color = color;
 		if (!(GetComponent<SpriteRenderer>().color.a > 0.05f))
 		{

@@ -20,8 +20,7 @@ public class delayScript : MonoBehaviour
 
 	public void Update()
 	{
-		bool flag = true;
-		if (counting == flag && !(downTimer <= -1f))
+		if (counting && !(downTimer <= -1f))
 		{
 			downTimer += Time.deltaTime * -1f;
 			tutorial.SetActive(true);
@@ -30,7 +29,7 @@ public class delayScript : MonoBehaviour
 		{
 			tutorial.SetActive(false);
 		}
-		if (switching == flag && !(menuSwitchingTimer <= 0f))
+		if (switching && !(menuSwitchingTimer <= 0f))
 		{
 			menuSwitchingTimer += Time.deltaTime * -1f;
 		}
@@ -38,13 +37,12 @@ public class delayScript : MonoBehaviour
 
 	public void Reset()
 	{
-		bool flag = true;
-		if (counting == flag && !(downTimer > 0f))
+		if (counting && !(downTimer > 0f))
 		{
 			counting = false;
 			downTimer = 3f;
 		}
-		if (switching == flag && !(menuSwitchingTimer > 0f))
+		if (switching && !(menuSwitchingTimer > 0f))
 		{
 			switching = false;
 			menuSwitchingTimer = 1f;
